@@ -542,6 +542,7 @@ namespace OSIsoft.I18N
                 /// **
                 this.Parent.Dispose();
                 this.Dispose();
+                return;
             }
             else if (radioBtn_Windows.Checked == true)
             {
