@@ -379,7 +379,16 @@ namespace OSIsoft.I18N
                     radioBtn_Install.Checked = true;
                     break;
                 case 1:
-                    radioBtn_Windows.Checked = true;
+                    // The Windows option stays unchecked when setup disabled it for a missing
+                    // language pack, and the install option is used instead.
+                    if (radioBtn_Windows.Enabled)
+                    {
+                        radioBtn_Windows.Checked = true;
+                    }
+                    else
+                    {
+                        radioBtn_Install.Checked = true;
+                    }
                     break;
                 case 2:
                     radioBtn_Preferred.Checked = true;

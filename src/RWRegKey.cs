@@ -230,8 +230,9 @@ namespace OSIsoft.I18N
 			catch(System.UnauthorizedAccessException)
 			{
 			}
-			// Reached only on a security or access error, where 0 is returned, so those failures
-			// look like per-machine mode rather than -1.
+			// Reached only on a security or access error, which is reported as -1 like any other
+			// failed read.
+			value = -1;
 			return value;
 		}
 
