@@ -590,7 +590,7 @@ namespace OSIsoft.I18N
 
                     // The match is on the combo's text against each culture's native name. If
                     // nothing matches, UILanguageCode stays English.
-                    if (uiLanguageNativeName == (string)COMB_SelectedLang.Text)
+                    if (uiLanguageNativeName == COMB_SelectedLang.Text)
                     {
                         UILanguageCode = culture.LCID;
                         break;
