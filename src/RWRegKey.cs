@@ -110,7 +110,6 @@ namespace OSIsoft.I18N
 		{
 
 			// The ID is written as given, with no check that it names a valid locale.
-			int valueOfLanguage=langid;
 
 
 			try
@@ -124,7 +123,7 @@ namespace OSIsoft.I18N
 						// 1 marks per-user mode; IsLanguageChanged and activeAlertMessage read
 						// this flag back.
 						rkKey.SetValue(sPerUser,1,RegistryValueKind.DWord);
-						rkKey.SetValue(UILanguage,valueOfLanguage,RegistryValueKind.DWord);
+						rkKey.SetValue(UILanguage,langid,RegistryValueKind.DWord);
 						return true;
 					}
 					catch(Exception )
@@ -465,7 +464,7 @@ namespace OSIsoft.I18N
 		public bool IsLanguageChanged(int iLCID)
 		{
 			int PerUser =this.ReadValueOfIsPerUserLanguage();
-			int LCID = this.GetValueOfUILanguage(); ;
+			int LCID = this.GetValueOfUILanguage();
 			if (PerUser == -1)   //rwreg.ReadValue.. is error
 				return true;             //show the alarm
 
@@ -486,8 +485,7 @@ namespace OSIsoft.I18N
 			//compare install language with user selected display language
 			
 			int PerUser =this.ReadValueOfIsPerUserLanguage();
-			int LCID = this.GetValueOfUILanguage(); ;
-			int EnLCID = this.WP_LocaleNameToLCID("en", 0);
+			int LCID = this.GetValueOfUILanguage();
 			int DefaultLCID = this.GetInstallLanguage();    //the install language
 			
 			// Unlike IsLanguageChanged, a read failure here suppresses the alert.
@@ -508,7 +506,7 @@ namespace OSIsoft.I18N
 		public bool activeAlertMessage(int iLCID)
 		{
 			int PerUser =this.ReadValueOfIsPerUserLanguage();
-			int LCID = this.GetValueOfUILanguage(); ;
+			int LCID = this.GetValueOfUILanguage();
 			int EnLCID = this.WP_LocaleNameToLCID("en", 0);
 			int DefaultLCID = this.GetInstallLanguage();
 			//PerUser==-1 means the value PerUser read fail
